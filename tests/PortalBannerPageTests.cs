@@ -1,6 +1,13 @@
+using System;
 using System.Threading.Tasks;
+using GALREVAN.AdsMng.Business;
+using GALREVAN.AdsMng.Business.Models;
+using GALREVAN.AdsMng.Entities;
+using GALREVAN.Framework.Common;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.AspNetCore.TestHost;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace GALREVAN.Portal.Tests
@@ -71,12 +78,25 @@ namespace GALREVAN.Portal.Tests
         }
 
         [Fact]
-        public async Task UnknownCodeShowsAnEmptyBanner()
+        public async Task UnknownCodeOrNoContentShowsAnEmptyBanner()
         {
-            var response = await _factory.CreateClient().GetAsync("/?adsType=banner&code=none");
+            var noContent = _factory.WithWebHostBuilder(b => b.ConfigureTestServices(s => s.AddSingleton<IAdsContentRepository>(new NoContentRepository())));
 
-            Assert.True(response.IsSuccessStatusCode);
-            Assert.DoesNotContain("swiper-slide", await response.Content.ReadAsStringAsync());
+            foreach (var (factory, code) in new[] { (_factory, "none"), (noContent, "banner-trang-chu"), (noContent, "banner-khoi-san-pham-tieu-bieu") })
+            {
+                var response = await factory.CreateClient().GetAsync("/?adsType=banner&code=" + code);
+
+                Assert.True(response.IsSuccessStatusCode);
+                Assert.DoesNotContain("swiper-slide", await response.Content.ReadAsStringAsync());
+            }
+        }
+
+        private class NoContentRepository : IAdsContentRepository
+        {
+            public Task<Pagination<AdsContentEntity>> GetAllAsync(Guid applicationId, AdsContentQueryModel query)
+            {
+                return Task.FromResult<Pagination<AdsContentEntity>>(null);
+            }
         }
     }
 }

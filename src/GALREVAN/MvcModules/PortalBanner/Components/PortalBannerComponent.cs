@@ -65,7 +65,10 @@ namespace GALREVAN.MvcModules.PortalBanner.Components
 
             // Keeps items whose related code matches Code and are published; a null IsPublish
             // counts as unpublished.
-            model.Content = model != null ? model.Content.Where(m => m.RelatedObj.ObjectCode == viewModel.Code && m.IsPublish.GetValueOrDefault()) : null;
+            if (model != null)
+            {
+                model.Content = model.Content.Where(m => m.RelatedObj.ObjectCode == viewModel.Code && m.IsPublish.GetValueOrDefault());
+            }
 
             viewModel.ViewModel = model;
 
